@@ -7,7 +7,6 @@ using System.Resources;
 using System.Reflection;
 using System.Threading;
 using GPRS_Utility.General;
-using GPRS_Utility.General.Encrypt;
 
 namespace GPRS_Utility
 {

@@ -32,6 +32,38 @@ namespace GPRS_Utility
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Identity");
+            System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("GPRS");
+            System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("RTU");
+            System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Server");
+            System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("E-mail");
+            System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("E-mail Receivers");
+            System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("RS-485");
+            System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("General", new System.Windows.Forms.TreeNode[] {
+            treeNode1,
+            treeNode2,
+            treeNode3,
+            treeNode4,
+            treeNode5,
+            treeNode6,
+            treeNode7});
+            System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("DI 1");
+            System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("DI 2");
+            System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("DI 3");
+            System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("DI 4");
+            System.Windows.Forms.TreeNode treeNode13 = new System.Windows.Forms.TreeNode("DI 5");
+            System.Windows.Forms.TreeNode treeNode14 = new System.Windows.Forms.TreeNode("DI 6");
+            System.Windows.Forms.TreeNode treeNode15 = new System.Windows.Forms.TreeNode("DI", new System.Windows.Forms.TreeNode[] {
+            treeNode9,
+            treeNode10,
+            treeNode11,
+            treeNode12,
+            treeNode13,
+            treeNode14});
+            System.Windows.Forms.TreeNode treeNode16 = new System.Windows.Forms.TreeNode("AI 1");
+            System.Windows.Forms.TreeNode treeNode17 = new System.Windows.Forms.TreeNode("AI", new System.Windows.Forms.TreeNode[] {
+            treeNode16});
+            System.Windows.Forms.TreeNode treeNode18 = new System.Windows.Forms.TreeNode("Modbus Devices");
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmParameters));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -122,12 +154,48 @@ namespace GPRS_Utility
             // 
             this.tvwSysPars.BackColor = System.Drawing.SystemColors.Window;
             resources.ApplyResources(this.tvwSysPars, "tvwSysPars");
+            treeNode1.Name = "Identity";
+            treeNode1.Text = "Identity";
+            treeNode2.Name = "GPRS";
+            treeNode2.Text = "GPRS";
+            treeNode3.Name = "RTU";
+            treeNode3.Text = "RTU";
+            treeNode4.Name = "Server";
+            treeNode4.Text = "Server";
+            treeNode5.Name = "EMInfo";
+            treeNode5.Text = "E-mail";
+            treeNode6.Name = "ReceiverAddr";
+            treeNode6.Text = "E-mail Receivers";
+            treeNode7.Name = "RS485";
+            treeNode7.Text = "RS-485";
+            treeNode8.Name = "General";
+            treeNode8.Text = "General";
+            treeNode9.Name = "DI0";
+            treeNode9.Text = "DI 1";
+            treeNode10.Name = "DI1";
+            treeNode10.Text = "DI 2";
+            treeNode11.Name = "DI2";
+            treeNode11.Text = "DI 3";
+            treeNode12.Name = "DI3";
+            treeNode12.Text = "DI 4";
+            treeNode13.Name = "DI4";
+            treeNode13.Text = "DI 5";
+            treeNode14.Name = "DI5";
+            treeNode14.Text = "DI 6";
+            treeNode15.Name = "DI";
+            treeNode15.Text = "DI";
+            treeNode16.Name = "AI0";
+            treeNode16.Text = "AI 1";
+            treeNode17.Name = "AI";
+            treeNode17.Text = "AI";
+            treeNode18.Name = "MDevice";
+            treeNode18.Text = "Modbus Devices";
             this.tvwSysPars.Name = "tvwSysPars";
             this.tvwSysPars.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("tvwSysPars.Nodes"))),
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("tvwSysPars.Nodes1"))),
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("tvwSysPars.Nodes2"))),
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("tvwSysPars.Nodes3")))});
+            treeNode8,
+            treeNode15,
+            treeNode17,
+            treeNode18});
             this.tvwSysPars.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvwSysPars_AfterSelect);
             this.tvwSysPars.Leave += new System.EventHandler(this.tvwSysPars_Leave);
             this.tvwSysPars.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tvwSysPars_MouseDown);
