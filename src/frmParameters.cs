@@ -830,6 +830,7 @@ namespace GPRS_Utility
                 for (i = 0; i < frmMain.M_IOInfo.MDevLen; i++)
                 {
                     clsPartsInfo.iModbusIsUsed[i] = true;
+                    bUndefined = false;
                     // Every device row starts read-only (column 3 = "0"). Only the rows set to "1"
                     // below can be edited.
                     for (j = 0; j <= 13; j++)
@@ -2089,13 +2090,15 @@ namespace GPRS_Utility
 
 
 
-                if (dgvParsTable.CurrentCell.Value == null)
+                // The cell is read by its place: a combo cell put there by StartCellEdit is not
+                // the current cell under Mono.
+                if (dgvParsTable[ColumnIndex, RowIndex].Value == null)
                 {
                     strTemp = "";
                 }
                 else
                 {
-                    strTemp = dgvParsTable.CurrentCell.EditedFormattedValue.ToString();
+                    strTemp = dgvParsTable[ColumnIndex, RowIndex].EditedFormattedValue.ToString();
                 }
                 if (strFormat == "txt")
                 {
@@ -2239,7 +2242,7 @@ namespace GPRS_Utility
                                 ParsInfo.SetGridData(iPIndex, iCIndex, 1, RowIndex + 2, strTemp_AO);
                                 dgvParsTable[1, RowIndex + 2].Value = ParsInfo.GetGridData(iPIndex, iCIndex, 1, RowIndex + 2);
 
-                                strTemp_AO = AIO_TypeCode_To_Str("AO", frmMain.Lannotra_Mdev[k].AI_Type[0]);
+                                strTemp_AO = AIO_TypeCode_To_Str("AO", frmMain.Lannotra_Mdev[k].AO_Type[0]);
                                 ParsInfo.SetGridData(iPIndex, iCIndex, 1, RowIndex + 3, strTemp_AO);
                                 dgvParsTable[1, RowIndex + 3].Value = ParsInfo.GetGridData(iPIndex, iCIndex, 1, RowIndex + 3);
                             }

@@ -43,15 +43,17 @@ namespace GPRS_Utility.Tests
         {
             public readonly List<string> Texts = new List<string>();
             readonly Timer timer = new Timer { Interval = 100 };
+            public string Answer;
 
             public Dialogs(string answer = "OK")
             {
+                Answer = answer;
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                     {
                         Texts.Add(MessageText(box));
-                        Button b = AllControls(box).OfType<Button>().FirstOrDefault(x => x.Text == answer);
+                        Button b = AllControls(box).OfType<Button>().FirstOrDefault(x => x.Text == Answer);
                         if (b != null) b.PerformClick(); else box.Close();
                     }
                 };
