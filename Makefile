@@ -18,7 +18,8 @@ tests: build
 	dotnet build -nologo -v q tests/GPRS_Utility.Tests.csproj
 
 test: tests
-	stubs/with-unit.sh xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) tests/bin/Debug/net48/GPRS_Utility.Tests.dll -parallel none
+	stubs/with-unit.sh xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) tests/bin/Debug/net48/GPRS_Utility.Tests.dll -parallel none -xml tests/bin/results.xml
+	@sed -n 's/.*<assembly .* passed="\([0-9]*\)" failed="\([0-9]*\)".*/tests: \1 passed, \2 failed/p' tests/bin/results.xml
 
 run: build
 	stubs/with-unit.sh mono src/bin/Debug/GPRS_Utility.exe
