@@ -5,6 +5,7 @@
 set -u
 here=$(cd "$(dirname "$0")" && pwd)
 export UNIT_PORT=${UNIT_PORT:-/tmp/gprs-unit}
+rm -f "$UNIT_PORT"
 socat pty,link="$UNIT_PORT",raw,echo=0 EXEC:"mono $here/bin/Unit.exe" &
 socat_pid=$!
 for _ in $(seq 100); do [ -e "$UNIT_PORT" ] && break; sleep 0.1; done
