@@ -168,8 +168,7 @@ class Unit
                 string name = rest.Split(';')[0];
                 if (name == "(-CLR)")
                 {
-                    foreach (string key in store.Keys.Where(k => k.StartsWith("@MDEV") || k.StartsWith("@MAIO")).ToList())
-                        store.Remove(key);
+                    RemoveWhere(k => k.StartsWith("@MDEV") || k.StartsWith("@MAIO"));
                 }
                 else if (name != "(+END)")
                 {
@@ -228,13 +227,18 @@ class Unit
         return Reply(tag, "OK");
     }
 
+    static void RemoveWhere(Func<string, bool> match)
+    {
+        foreach (string key in store.Keys.Where(match).ToList())
+            store.Remove(key);
+    }
+
     // Record 0 asks for the count; "(-CLR)" deletes them all.
     static string Records(string tag, string rest)
     {
         if (rest == "(-CLR)")
         {
-            foreach (string key in store.Keys.Where(k => k.StartsWith(tag + ";")).ToList())
-                store.Remove(key);
+            RemoveWhere(k => k.StartsWith(tag + ";"));
             return Reply(tag, "OK");
         }
         if (rest == "0") return Reply(tag, "OK", "0;" + store.Keys.Count(k => k.StartsWith(tag + ";")));

@@ -12,7 +12,7 @@ namespace GPRS_Utility.Tests
             string report;
             using (frmMain main = Ui.StartFresh())
             {
-                Assert.Equal(1, new CLSSetting().set08GiftDiffNum(2, 7, 1, out report) ? 1 : 0);
+                Assert.True(new CLSSetting().set08GiftDiffNum(2, 7, 1, out report), report);
                 Ui.Click(main, "btnLogin");
                 Assert.Equal("Logged in.", Ui.Status(main));
                 Assert.Equal(7u, frmMain.M_SysInfo.iGiftDiffNum[2]);
