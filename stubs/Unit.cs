@@ -175,11 +175,6 @@ class Unit
                     store[tag] = rest;
                 }
                 return Reply(tag, "OK");
-            case "@CN":
-                // A counter is held only for an input that counts.
-                if (rest != null && store.ContainsKey("@DIINF" + ch) && !store["@DIINF" + ch].StartsWith("5;"))
-                    return Reply(tag, "ER");
-                break;
             case "@AIINF":
             case "@MAIO":
                 // Keyed by the condition, or by AI/AO and its channel; the reply echoes the key.

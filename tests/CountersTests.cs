@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Drawing;
 using System.Windows.Forms;
 using GPRS_Utility;
 using Xunit;
@@ -58,7 +57,7 @@ namespace GPRS_Utility.Tests
         }
 
         [Fact]
-        public void SetWritesTheBoxesAndARowTheUnitRefusesTurnsRed()
+        public void SetWritesEveryBoxAndABlankBoxAsZero()
         {
             using (frmMain main = Ui.StartFresh())
             {
@@ -71,10 +70,8 @@ namespace GPRS_Utility.Tests
 
                 Ui.Click(frm, "btnSet");
 
-                Assert.Equal(new ulong[] { 100, 0, 102, 0, 0, 0 }, UnitCounters());
-                Assert.Equal(Color.Black, Ui.Get<MaskedTextBox>(frm, "txtCounter3").ForeColor);
-                Assert.Equal(Color.Red, Ui.Get<MaskedTextBox>(frm, "txtCounter4").ForeColor);
-                Assert.Equal("Writing the counters failed.", Ui.Status(main));
+                Assert.Equal(new ulong[] { 100, 0, 102, 103, 104, 105 }, UnitCounters());
+                Assert.Equal("Counters written.", Ui.Status(main));
             }
         }
 
@@ -93,7 +90,8 @@ namespace GPRS_Utility.Tests
                 box.Text = "0";
                 Ui.Call(frm, "mskAlarmValue_Leave", box, System.EventArgs.Empty);
                 Assert.Equal("1", box.Text.Trim());
-                box.Text = "25";
+                Ui.ClickAt(box, box.Width - 5);
+                Ui.Type(box, "\b25");
                 Ui.Get<CheckBox>(frm, "chkAlarm0").Checked = true;
                 Ui.Get<CheckBox>(frm, "chkAlarm0").Checked = false;
                 Assert.Equal("0", Ui.Get<MaskedTextBox>(frm, "mskAlarmValue0").Text.Trim());

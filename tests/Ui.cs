@@ -36,6 +36,38 @@ namespace GPRS_Utility.Tests
         }
 
         /// <summary>
+        /// Hands a window message to the control's own handler, as the windowing system does.
+        /// </summary>
+        static void Send(Control c, int msg, int wParam, int lParam)
+        {
+            Message m = Message.Create(c.Handle, msg, (IntPtr)wParam, (IntPtr)lParam);
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { m });
+        }
+
+        /// <summary>
+        /// Clicks the control with the left button at x, halfway down.
+        /// </summary>
+        public static void ClickAt(Control c, int x)
+        {
+            int point = (c.Height / 2) << 16 | x;
+            Send(c, 0x201, 1, point);
+            Send(c, 0x202, 0, point);
+        }
+
+        /// <summary>
+        /// Types the keys into the control: key down, character, key up; '\b' is Backspace.
+        /// </summary>
+        public static void Type(Control c, string keys)
+        {
+            foreach (char k in keys)
+            {
+                Send(c, 0x100, k, 0);
+                Send(c, 0x102, k, 0);
+                Send(c, 0x101, k, 0);
+            }
+        }
+
+        /// <summary>
         /// Answers every message box shown while it is in use with the button of that text, and
         /// keeps what each one said.
         /// </summary>
