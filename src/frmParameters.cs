@@ -2090,15 +2090,13 @@ namespace GPRS_Utility
 
 
 
-                // The cell is read by its place: a combo cell put there by StartCellEdit is not
-                // the current cell under Mono.
-                if (dgvParsTable[ColumnIndex, RowIndex].Value == null)
+                if (dgvParsTable.CurrentCell.Value == null)
                 {
                     strTemp = "";
                 }
                 else
                 {
-                    strTemp = dgvParsTable[ColumnIndex, RowIndex].EditedFormattedValue.ToString();
+                    strTemp = dgvParsTable.CurrentCell.EditedFormattedValue.ToString();
                 }
                 if (strFormat == "txt")
                 {
@@ -2313,6 +2311,16 @@ namespace GPRS_Utility
                     strItem = new List<string>();
                     strTemp = ParsInfo.GetGridData(iParent, iChild, 1, RowIndex);
                     dgvParsTable[ColumnIndex, RowIndex] = dgvcbc1;
+                    // Mono's cell collection inserts the combo before the old cell instead of
+                    // replacing it: drop the old cell and make the combo current again, without
+                    // running this method a second time.
+                    if (dgvParsTable.Rows[RowIndex].Cells.Count > dgvParsTable.Columns.Count)
+                    {
+                        dgvParsTable.Rows[RowIndex].Cells.RemoveAt(ColumnIndex + 1);
+                        dgvParsTable.CellEnter -= dgvParsTable_CellEnter;
+                        dgvParsTable.CurrentCell = dgvcbc1;
+                        dgvParsTable.CellEnter += dgvParsTable_CellEnter;
+                    }
 
                     //obtain how item should be
                     strFormat = ParsInfo.GetGridData(iParent, iChild, 5, RowIndex);

@@ -33,12 +33,21 @@ namespace GPRS_Utility.Tests
             return tvw.SelectedNode;
         }
 
+        /// <summary>
+        /// Edits a value cell as a user does: enters it, begins the edit, types the text or picks
+        /// the choice in the editing control, and ends the edit.
+        /// </summary>
         internal static string Edit(frmParameters frm, int row, string value)
         {
             DataGridView dgv = Ui.Get<DataGridView>(frm, "dgvParsTable");
             dgv.CurrentCell = dgv[1, row];
-            dgv[1, row].Value = value;
-            Ui.Call(frm, "EndCellEdit", 1, row);
+            Assert.True(dgv.BeginEdit(true));
+            ComboBox choice = dgv.EditingControl as ComboBox;
+            if (choice != null)
+                choice.SelectedItem = value;
+            else
+                dgv.EditingControl.Text = value;
+            Assert.True(dgv.EndEdit());
             return (string)dgv[1, row].Value;
         }
 
@@ -127,12 +136,11 @@ namespace GPRS_Utility.Tests
                 Assert.Equal("", Edit(frm, 1, ""));
 
                 DataGridView dgv = Ui.Get<DataGridView>(frm, "dgvParsTable");
-                dgv.CurrentCell = dgv[1, 2];
-                var combo = (DataGridViewComboBoxCell)dgv[1, 2];
-                Assert.Equal(new object[] { "RTU", "E-Mail" }, combo.Items.Cast<object>());
-                combo.Value = "E-Mail";
-                Ui.Call(frm, "EndCellEdit", 1, 2);
+                Assert.Equal("E-Mail", Edit(frm, 2, "E-Mail"));
+                Assert.Equal(new object[] { "RTU", "E-Mail" }, ((DataGridViewComboBoxCell)dgv[1, 2]).Items.Cast<object>());
                 Assert.Equal("E-Mail", Grid(frm, 0, 0, 2));
+                Assert.Equal(3, dgv.Rows[2].Cells.Count);
+                Assert.Equal(frm.ParsInfo.GetGridData(0, 0, 2, 2), dgv[2, 2].Value);
 
                 Select(frm, "General", "RTU");
                 Assert.Equal("1", Edit(frm, 0, "70000"));
@@ -176,6 +184,8 @@ namespace GPRS_Utility.Tests
                 Assert.Equal(new object[] { "Engineering", "2's Complement" }, ((DataGridViewComboBoxCell)dgv[1, 8]).Items.Cast<object>());
                 dgv.CurrentCell = dgv[1, 13];
                 Assert.Equal(4, ((DataGridViewComboBoxCell)dgv[1, 13]).Items.Count);
+                Assert.Equal("[03] 0/10 V", Edit(frm, 9, "[03] 0/10 V"));
+                Assert.Equal("[03] 0/10 V", Grid(frm, 3, 0, 9));
 
                 AddDevice(frm, "new Modbus Device");
                 TreeNode generic = Device(frm, 1);
