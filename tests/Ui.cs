@@ -40,8 +40,7 @@ namespace GPRS_Utility.Tests
         /// </summary>
         static void Send(Control c, int msg, int wParam, int lParam)
         {
-            Message m = Message.Create(c.Handle, msg, (IntPtr)wParam, (IntPtr)lParam);
-            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { m });
+            Call(c, "WndProc", Message.Create(c.Handle, msg, (IntPtr)wParam, (IntPtr)lParam));
         }
 
         /// <summary>
