@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -756,8 +757,8 @@ namespace GPRS_Utility
                 }
 
                 // The header is bytes 0 to j, e.g. "1;2;OK;0;" for the reply above. If "OK;" never
-                // appeared, j is still 0 and the header is only the first byte.
-                strs = System.Text.Encoding.ASCII.GetString(bResult, 0, j + 1);
+                // appeared, j is still 0 and the header is the whole reply, e.g. "1;2;ER".
+                strs = System.Text.Encoding.ASCII.GetString(bResult, 0, j > 0 ? j + 1 : i);
                 strs2 = strs.Split(chrSplit);
 
                 if (strs2[2] == "OK")
@@ -832,7 +833,7 @@ namespace GPRS_Utility
                     i++;
                 }
 
-                strs = System.Text.Encoding.ASCII.GetString(bResult, 0, j + 1);
+                strs = System.Text.Encoding.ASCII.GetString(bResult, 0, j > 0 ? j + 1 : i);
                 strs2 = strs.Split(chrSplit);
 
                 if (strs2[2] == "OK")
@@ -1075,7 +1076,7 @@ namespace GPRS_Utility
                     i++;
                 }
 
-                strComData = System.Text.Encoding.ASCII.GetString(bResult, 0, j + 1);
+                strComData = System.Text.Encoding.ASCII.GetString(bResult, 0, j > 0 ? j + 1 : i);
                 strs = strComData.Split(chrSplit);
 
                 if (strs[2] == "OK")
@@ -2306,8 +2307,8 @@ namespace GPRS_Utility
         }
 
         /// <summary>
-        /// Convert.ToSingle parses with the current culture, so the decimal separator in the reply
-        /// must match the machine's regional settings.
+        /// The unit writes a point as the decimal separator on every machine, so the values are
+        /// parsed with the invariant culture.
         /// </summary>
         public bool getAIVal(out Single AIV_Org, out Single AIV_Cal, out string strReport)
         { 
@@ -2319,8 +2320,8 @@ namespace GPRS_Utility
                 strs = strReport.Split(chrSplit);
                 if (strs[2] == "OK")
                 {
-                    AIV_Org = Convert.ToSingle(strs[3]);
-                    AIV_Cal = Convert.ToSingle(strs[4]);
+                    AIV_Org = Convert.ToSingle(strs[3], CultureInfo.InvariantCulture);
+                    AIV_Cal = Convert.ToSingle(strs[4], CultureInfo.InvariantCulture);
                     return true;
                 }
                 AIV_Org = 0;
@@ -2337,8 +2338,7 @@ namespace GPRS_Utility
         }
 
         /// <summary>
-        /// Gain and offset use the same culture-dependent parse as getAIVal, and both are 0 on
-        /// failure.
+        /// Gain and offset use the same invariant parse as getAIVal, and both are 0 on failure.
         /// </summary>
         public bool getAICal(out Single gain, out Single offset, out string strReport)
         {
@@ -2350,8 +2350,8 @@ namespace GPRS_Utility
                 strs = strReport.Split(chrSplit);
                 if (strs[2] == "OK")
                 {
-                    gain = Convert.ToSingle(strs[3]);
-                    offset = Convert.ToSingle(strs[4]);
+                    gain = Convert.ToSingle(strs[3], CultureInfo.InvariantCulture);
+                    offset = Convert.ToSingle(strs[4], CultureInfo.InvariantCulture);
                     return true;
                 }
                 gain = 0;

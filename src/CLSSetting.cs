@@ -18,9 +18,9 @@ namespace GPRS_Utility
         /// adding a line. Slots used below: 0 to 3 single settings, 4+phone, 8+counter alarm, 15 to
         /// 18, 19+counter, 25+DI type, 35+DI name, 45+DO name, 55+event text, 72 to 73,
         /// 74+recipient, 94 to 106, 107+DI info, 114+AI condition, 130+Modbus device, and 150
-        /// upward for Modbus AI/AO.
+        /// upward for Modbus AI/AO, 32 for each of the 20 device slots.
         /// </summary>
-        public string[] strSaveCmd = new string[300];
+        public string[] strSaveCmd = new string[150 + 20 * 32];
         /// <summary>
         /// When true, the set methods only store the command text in strSaveCmd and return true
         /// with a null report; nothing is sent to the port.
@@ -80,6 +80,7 @@ namespace GPRS_Utility
         /// <summary>
         /// Writes the debug switch without expecting an OK reply. The report is always null; the
         /// return value only tells whether an exception was raised while writing or reading.
+        /// Closing reads what the unit still sends until the read times out, which ends it.
         /// </summary>
         public bool set99Debug(uint iEnb, out string strReport)
         {
@@ -90,9 +91,15 @@ namespace GPRS_Utility
 
                 if (iEnb == 0) // close DEBUG
                 {
-                    do
+                    try
                     {
-                    } while (frmMain.serialPort1.ReadLine() != null);
+                        do
+                        {
+                        } while (frmMain.serialPort1.ReadLine() != null);
+                    }
+                    catch (TimeoutException)
+                    {
+                    }
                 }
                 else // open DEBUG
                 {
@@ -923,8 +930,7 @@ namespace GPRS_Utility
             if (IsSaveFile)
             {
                 // Each device channel takes 32 slots, 16 per type. Example: iCh 1, iType 1,
-                // iTypeCh 3 gives 150 + 32 + 16 + 3 = 201. The array has 300 entries, so iCh above
-                // 4 leaves the array and throws.
+                // iTypeCh 3 gives 150 + 32 + 16 + 3 = 201.
                 strSaveCmd[150 + iCh * 32 + (iType * 16) + iTypeCh] = strTx;
                 strReport = null;
                 return true;

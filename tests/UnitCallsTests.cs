@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using GPRS_Utility;
 using Xunit;
@@ -27,8 +29,18 @@ namespace GPRS_Utility.Tests
                 Assert.True(get.getSD_Status(out a, out b, out r)); Assert.Equal(1024u, b);
                 Assert.True(get.getGPRS_Status(out a, out b, out r)); Assert.Equal(1u, a);
                 Assert.True(get.getGPS_Status(out a, out gps, out r)); Assert.Equal("", gps);
-                Assert.True(get.getAIVal(out org, out cal, out r)); Assert.Equal(4f, org);
-                Assert.True(get.getAICal(out gain, out offset, out r)); Assert.Equal(1f, gain);
+                // The unit's decimal point reads the same under a comma culture.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Assert.True(get.getAIVal(out org, out cal, out r)); Assert.Equal(4f, org);
+                    Assert.True(get.getAICal(out gain, out offset, out r)); Assert.Equal(1f, gain);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
                 Assert.True(get.getDIStatus_All(out di, out r)); Assert.Equal(new[] { false, true, false, false, false, false, false, false }, di);
                 Assert.True(set.set13Counters(1, 88, out r));
                 Assert.True(get.getCounterVal(1, out count, out r)); Assert.Equal(88ul, count);
@@ -38,6 +50,11 @@ namespace GPRS_Utility.Tests
                 set.set80ModbusDev(0, "Pump", 0, 7, 0, 0, 0, 0, 4, 4, 0, 0, 0, 0, out r);
                 Assert.True(get.getMdev_Status(0, out name, out a, out b, out r));
                 Assert.Equal("Pump", name); Assert.Equal(7u, a);
+                // Saving keeps a slot for the AI/AO of each of the 20 devices.
+                set.IsSaveFile = true;
+                Assert.True(set.set81ModbusAIO(19, 1, 15, 0, 3, 0, 1000, out r));
+                Assert.Contains("@MAIO19;1;15;0;3;0;1000", set.strSaveCmd);
+                set.IsSaveFile = false;
 
                 set.set98IsLoginFlag(0, out r);
                 Assert.False(get.getFirmwareVer(out ver, out r));
@@ -57,6 +74,10 @@ namespace GPRS_Utility.Tests
                 Assert.True(get.getDODescription(1, out text, out r)); Assert.Equal("Valve", text);
                 Assert.True(set.set49EventMsg(3, "Door open", out r));
                 Assert.True(get.getEventMsg(3, out text, out r)); Assert.Equal("Door open", text);
+                // A slot the unit doesn't hold answers ER: an empty text, not a failure.
+                Assert.True(get.getDIDescription(9, out text, out r)); Assert.Equal("", text);
+                Assert.True(get.getDODescription(9, out text, out r)); Assert.Equal("", text);
+                Assert.True(get.getEventMsg(99, out text, out r)); Assert.Null(text);
 
                 Assert.True(set.set29DIDescriptionU(1, 1, "水位計", out r));
                 Assert.True(get.getDIDescriptionU(1, out text, out r)); Assert.Equal("水位計", text);
@@ -146,7 +167,7 @@ namespace GPRS_Utility.Tests
                 Assert.True(set.setDOControl(0, "1", out r));
                 Assert.True(set.set99MailTest(1, out r));
                 Assert.True(set.set99Debug(1, out r));
-                set.set99Debug(0, out r);
+                Assert.True(set.set99Debug(0, out r));
                 Assert.True(set.setResetGT530(out r));
                 set.set00MachineID("Changed", 0, 3, out r);
                 Assert.True(set.setDefaultSettings(out r));
