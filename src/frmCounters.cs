@@ -134,10 +134,12 @@ namespace GPRS_Utility
             }
             #endregion
 
-            // Re-enables every counter box first, because an earlier read may have disabled some.
-            // The loop below turns off only rows whose gsType is not 5.
+            // Re-enables every counter box and alert checkbox first, because an earlier read may
+            // have disabled some. The loop below turns off only rows whose gsType is not 5.
             txtAlarm0.Enabled = txtCounter2.Enabled = txtCounter3.Enabled = true;
             txtCounter4.Enabled = txtCounter5.Enabled = txtCounter6.Enabled = true;
+            chkAlarm0.Enabled = chkAlarm1.Enabled = chkAlarm2.Enabled = true;
+            chkAlarm3.Enabled = chkAlarm4.Enabled = chkAlarm5.Enabled = true;
             for (uint i = 0; i <= 5; i++)
             {
                 uint gsType, iProperty, iPin, backup, iRepeatFilter, change;
@@ -503,13 +505,27 @@ namespace GPRS_Utility
 
             // Copies the screen into frmMain.M_SysInfo before any write, so the cache changes even
             // if the device rejects a value. btnRead_Click later shows these cached values.
-            // Convert.ToUInt32 of Checked gives 1 or 0.
-            for (i = 0; i <= 5; i++)
+            // Convert.ToUInt32 of Checked gives 1 or 0. A step box that is not a number (blank
+            // after a failed read) sends nothing, as in btnSet_Click.
+            try
             {
-                CheckBox chkBox;
-                chkBox = (CheckBox)grpCounter.Controls[i + 6].Controls[0];
-                frmMain.M_SysInfo.iEnbGiftDiffNum[i] = Convert.ToUInt32(chkBox.Checked);
-                frmMain.M_SysInfo.iGiftDiffNum[i] = Convert.ToUInt32(grpCounter.Controls[i + 6].Controls[2].Text);
+                for (i = 0; i <= 5; i++)
+                {
+                    CheckBox chkBox;
+                    chkBox = (CheckBox)grpCounter.Controls[i + 6].Controls[0];
+                    frmMain.M_SysInfo.iEnbGiftDiffNum[i] = Convert.ToUInt32(chkBox.Checked);
+                    frmMain.M_SysInfo.iGiftDiffNum[i] = Convert.ToUInt32(grpCounter.Controls[i + 6].Controls[2].Text);
+                }
+            }
+            catch
+            {
+                MFrm.tspMainProgress.Value = 100;
+                MFrm.tspMainProgress.Visible = false;
+                Cursor = Cursors.Default;
+                strTemp = rm.GetString("strInputCounterNum");
+                MFrm.setlblCmdStatus(1, strTemp);
+                MessageBox.Show(strTemp);
+                return;
             }
 
             MFrm.tspMainProgress.Value = 30;

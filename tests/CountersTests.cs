@@ -104,6 +104,19 @@ namespace GPRS_Utility.Tests
                 Assert.True(new CLSGetting().getGiftDiffNum(0, out step, out enable, out report), report);
                 Assert.Equal(0u, enable);
                 Assert.Equal("Counter alarms written.", Ui.Status(main));
+
+                // After a failed read the step boxes are blank: nothing is sent and the screen
+                // says why.
+                using (var dialogs = new Ui.Dialogs())
+                {
+                    Ui.Call(frm, "ClearInfo");
+                    Ui.Click(frm, "btnSetAlarm");
+                    Assert.Contains("Type a number in every counter box.", dialogs.Texts);
+                }
+                Assert.False(main.tspMainProgress.Visible);
+                Assert.Equal(Cursors.Default, frm.Cursor);
+                Assert.True(new CLSGetting().getGiftDiffNum(2, out step, out enable, out report), report);
+                Assert.Equal(25u, step);
             }
         }
 
