@@ -87,8 +87,8 @@ namespace GPRS_Utility
             {"E-mail Authority"		                   ,"none"			                    ,""			          ,"1"  ,"cob","ahy", "255"  , "0"}, // 0
             {"Server User Name"		                  ,""	                               ,"0~35 char."      ,"1"  ,"txt","non", "35"   , "0"},
             {"Server User Password"						          ,""	                               ,"0~35 char."      ,"1"  ,"txt","non", "35"   , "0"},
-            {"E-mail Subject"		                     ,"GT-540 I/O Report"		             ,"0~128 char."     ,"1"  ,"txt","non", "128"  , "1"},
-            {"E-mail From"		                        ,"sender@device.example"		       ,"1~51 char."      ,"1"  ,"txt","non", "51"   , "0"},
+            {"E-mail Subject"		                     ,"GT-540 I/O Report"		             ,"0~128 char."     ,"1"  ,"txt","non", "128"  , "0"},
+            {"E-mail From"		                        ,"sender@device.example"		       ,"1~51 char."      ,"1"  ,"txt","non", "51"   , "1"},
             {"Max. size of one E-mail file(KB)"	         ,"1300"	                          ,"110~2500"        ,"1"  ,"num","non", "2500" , "110"},
             {"Max. sizeof one attached file(KB)"	        ,"600"	                           ,"100~1200"        ,"1"  ,"num","non", "1200" , "100"},
             {"Report Period(min)"	                       ,"0"	                              ,"0~65535"         ,"1"  ,"num","non", "65535", "0"},

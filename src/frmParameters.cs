@@ -359,8 +359,9 @@ namespace GPRS_Utility
                     int iBase = i * 7;
                     frmMain.M_SysInfo.AIInfo.bAIType[i] = AI_Type_Str_To_Int(ParsInfo.GetGridData(2, 0, 1, iBase));
                     // The trigger is stored in hundredths, e.g. "12.34" becomes 1234. The cast
-                    // truncates, so 12.345 also becomes 1234. RamtoHMI divides by 100 to show it.
-                    frmMain.M_SysInfo.AIInfo.AITriggerValue[i] = (uint)(Convert.ToDouble(ParsInfo.GetGridData(2, 0, 1, iBase + 1)) * 100d);
+                    // truncates, so 12.345 also becomes 1234. The product is taken in decimal: in
+                    // double, 0.29 * 100 falls just below 29. RamtoHMI divides by 100 to show it.
+                    frmMain.M_SysInfo.AIInfo.AITriggerValue[i] = (uint)((decimal)Convert.ToDouble(ParsInfo.GetGridData(2, 0, 1, iBase + 1)) * 100m);
                     frmMain.M_SysInfo.AIInfo.AIHoldSec[i] = Convert.ToUInt32(ParsInfo.GetGridData(2, 0, 1, iBase + 2));
                     frmMain.M_SysInfo.AIInfo.AIReturnSec[i] = Convert.ToUInt32(ParsInfo.GetGridData(2, 0, 1, iBase + 3));
                     frmMain.M_SysInfo.AIInfo.bDOChannel[i] = Convert.ToUInt32(ParsInfo.GetGridData(2, 0, 1, iBase + 4));
@@ -1637,7 +1638,7 @@ namespace GPRS_Utility
                     case 254:
                         return "Counter";
                     case 255:
-                        return "UnDefine";
+                        return "Undefine";
                     default:
                         return "none";
                 }
@@ -2472,9 +2473,8 @@ namespace GPRS_Utility
                 Msktxt2.cell.ReadOnly = false;
                 Msktxt2.cell.Value = Msktxt2.Text;
                 Msktxt2.cell.ReadOnly = true;
+                ParsInfo.SetGridData(iPIndex, iCIndex, 1, Msktxt2.cell.RowIndex, Msktxt2.Text);
 
-                DateTime x;
-                MessageBox.Show(DateTime.TryParse(Msktxt2.Text, out x).ToString());
                 Msktxt2.Dispose();
 
 
