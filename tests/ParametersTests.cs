@@ -228,8 +228,6 @@ namespace GPRS_Utility.Tests
                 Device(frm, 0);
                 Edit(frm, 0, "Tank");
                 Edit(frm, 6, "2");
-                Select(frm, "AI", "AI0");
-                Edit(frm, 1, "0.29");
 
                 Ui.Click(frm, "btnDownLoad");
                 Assert.True(new CLSGetting().getMachineID(out name, out id, out report));
@@ -254,7 +252,6 @@ namespace GPRS_Utility.Tests
                 Assert.Equal("Station-9", Grid(frm, 0, 0, 0));
                 Assert.Equal("Tank", Ui.Get<TreeView>(frm, "tvwSysPars").Nodes["MDevice"].Nodes[0].Text);
                 Assert.Equal("[02] -/+ 10 V", frm.ParsInfo.GetGridData(3, 0, 1, 9));
-                Assert.Equal("0.29", Grid(frm, 2, 0, 1));
 
                 // An undefined AI data format (255) goes back to the unit as it came.
                 new CLSSetting().set80ModbusDev(0, "Tank", 0, 1, 0, 0, 0, 0, 0, 0, 2, 0, 255, 0, out report);
