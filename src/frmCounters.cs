@@ -136,7 +136,7 @@ namespace GPRS_Utility
 
             // Re-enables every counter box and alert checkbox first, because an earlier read may
             // have disabled some. The loop below turns off only rows whose gsType is not 5.
-            txtAlarm0.Enabled = txtCounter2.Enabled = txtCounter3.Enabled = true;
+            txtCounter1.Enabled = txtCounter2.Enabled = txtCounter3.Enabled = true;
             txtCounter4.Enabled = txtCounter5.Enabled = txtCounter6.Enabled = true;
             chkAlarm0.Enabled = chkAlarm1.Enabled = chkAlarm2.Enabled = true;
             chkAlarm3.Enabled = chkAlarm4.Enabled = chkAlarm5.Enabled = true;
@@ -152,7 +152,7 @@ namespace GPRS_Utility
                 // left as it is.
                 if (i == 0 && gsType != 5)
                 {
-                    txtAlarm0.Enabled = chkAlarm0.Enabled = false;
+                    txtCounter1.Enabled = chkAlarm0.Enabled = false;
                 }
                 if (i == 1 && gsType != 5)
                 {
@@ -182,13 +182,13 @@ namespace GPRS_Utility
             {
                 strTemp = rm.GetString("strReadCounterSuccess");
                 MFrm.setlblCmdStatus(1, strTemp);
-                txtAlarm0.Text = Convert.ToString(CounterInfo.lCounters[0]);
+                txtCounter1.Text = Convert.ToString(CounterInfo.lCounters[0]);
                 txtCounter2.Text = Convert.ToString(CounterInfo.lCounters[1]);
                 txtCounter3.Text = Convert.ToString(CounterInfo.lCounters[2]);
                 txtCounter4.Text = Convert.ToString(CounterInfo.lCounters[3]);
                 txtCounter5.Text = Convert.ToString(CounterInfo.lCounters[4]);
                 txtCounter6.Text = Convert.ToString(CounterInfo.lCounters[5]);
-                txtAlarm0.ForeColor = txtCounter2.ForeColor = txtCounter3.ForeColor = txtCounter4.ForeColor = txtCounter5.ForeColor = txtCounter6.ForeColor = Color.Black;
+                txtCounter1.ForeColor = txtCounter2.ForeColor = txtCounter3.ForeColor = txtCounter4.ForeColor = txtCounter5.ForeColor = txtCounter6.ForeColor = Color.Black;
 
                 CheckBox chkBox;
                 MaskedTextBox mskMaskedTextBox;
@@ -211,7 +211,7 @@ namespace GPRS_Utility
             {
                 strTemp = rm.GetString("strReadCounterFail");
                 MFrm.setlblCmdStatus(0, strTemp);
-                txtAlarm0.ForeColor = txtCounter2.ForeColor = txtCounter3.ForeColor = txtCounter4.ForeColor = txtCounter5.ForeColor = txtCounter6.ForeColor = Color.Red;
+                txtCounter1.ForeColor = txtCounter2.ForeColor = txtCounter3.ForeColor = txtCounter4.ForeColor = txtCounter5.ForeColor = txtCounter6.ForeColor = Color.Red;
             }
             MFrm.tspMainProgress.Value = 90;
             // Runs on both outcomes. On success, the Text assignments above have already redrawn
@@ -231,8 +231,8 @@ namespace GPRS_Utility
         private void txtCounter1_TextChanged(object sender, EventArgs e)
         {
             // A blank box shows all zeros. Any other text must parse as a UInt64.
-            if (txtAlarm0.Text != "")
-                ShowLED(0, Convert.ToUInt64(txtAlarm0.Text));
+            if (txtCounter1.Text != "")
+                ShowLED(0, Convert.ToUInt64(txtCounter1.Text));
             else
                 ShowLED(0, 0);
         }
@@ -316,7 +316,7 @@ namespace GPRS_Utility
             // Entries before the bad one are already stored in CounterInfo, though.
             try
             {
-                CounterInfo.lCounters[0] = Convert.ToUInt64(txtAlarm0.Text);
+                CounterInfo.lCounters[0] = Convert.ToUInt64(txtCounter1.Text);
                 CounterInfo.lCounters[1] = Convert.ToUInt64(txtCounter2.Text);
                 CounterInfo.lCounters[2] = Convert.ToUInt64(txtCounter3.Text);
                 CounterInfo.lCounters[3] = Convert.ToUInt64(txtCounter4.Text);
@@ -341,10 +341,10 @@ namespace GPRS_Utility
             // written too.
             if ((bState = Setting.set13Counters(0, CounterInfo.lCounters[0],out strTemp)))
             {
-                txtAlarm0.ForeColor = Color.Black;
+                txtCounter1.ForeColor = Color.Black;
             }
             else
-                txtAlarm0.ForeColor = Color.Red;
+                txtCounter1.ForeColor = Color.Red;
             bState1 &= bState;
             ShowLED(0, CounterInfo.lCounters[0]);
 
@@ -558,7 +558,7 @@ namespace GPRS_Utility
             Cursor = Cursors.Default;
         }
 
-        private void txtAlarm_Leave(object sender, EventArgs e)
+        private void txtCounter_Leave(object sender, EventArgs e)
         {
             int i;
             MaskedTextBox mskBox = (MaskedTextBox)sender;//找出是哪個控制項觸發

@@ -7,7 +7,7 @@ namespace GPRS_Utility.Tests
 {
     public class CountersTests
     {
-        static readonly string[] Boxes = { "txtAlarm0", "txtCounter2", "txtCounter3", "txtCounter4", "txtCounter5", "txtCounter6" };
+        static readonly string[] Boxes = { "txtCounter1", "txtCounter2", "txtCounter3", "txtCounter4", "txtCounter5", "txtCounter6" };
 
         static frmCounters Open(frmMain main)
         {
@@ -43,7 +43,7 @@ namespace GPRS_Utility.Tests
                 frmCounters frm = Open(main);
 
                 Assert.Equal("234567890", Tiles(frm, 0));
-                Assert.Equal("1234567890", Ui.Get<MaskedTextBox>(frm, "txtAlarm0").Text);
+                Assert.Equal("1234567890", Ui.Get<MaskedTextBox>(frm, "txtCounter1").Text);
                 Assert.Equal("000000042", Tiles(frm, 2));
                 Assert.Equal("42", Ui.Get<MaskedTextBox>(frm, "txtCounter3").Text);
                 Assert.True(Ui.Get<MaskedTextBox>(frm, "txtCounter3").Enabled);
@@ -65,7 +65,7 @@ namespace GPRS_Utility.Tests
                 for (int i = 0; i < 6; i++) Ui.Get<MaskedTextBox>(frm, Boxes[i]).Text = (100 + i).ToString();
                 MaskedTextBox blank = Ui.Get<MaskedTextBox>(frm, "txtCounter2");
                 blank.Text = "";
-                Ui.Call(frm, "txtAlarm_Leave", blank, System.EventArgs.Empty);
+                Ui.Call(frm, "txtCounter_Leave", blank, System.EventArgs.Empty);
                 Assert.Equal("0", blank.Text);
 
                 Ui.Click(frm, "btnSet");
