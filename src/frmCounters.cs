@@ -114,12 +114,12 @@ namespace GPRS_Utility
 
             MFrm.tspMainProgress.Value = 30;
 
-            #region "Login赫?"
+            #region "Login"
             Setting.set99Debug(0, out strTemp);
             MFrm.tspMainProgress.Value = 60;
-            bool bState3 = false;
-            Getting.getIsLoginFlag(out bState3, out iResult, out strTemp);
-            if (!bState3)
+            bool bLogin = false;
+            Getting.getIsLoginFlag(out bLogin, out iResult, out strTemp);
+            if (!bLogin)
             {
                 Cursor = Cursors.Default;
                 strTemp = rm.GetString("strUnLogin");
@@ -294,12 +294,12 @@ namespace GPRS_Utility
             Setting.IsSaveFile = false;
             MFrm.tspMainProgress.Value = 10;
             
-            #region "Login赫?"
+            #region "Login"
             Setting.set99Debug(0, out strTemp);
             MFrm.tspMainProgress.Value = 20;
-            bool bState3 = false;
-            Getting.getIsLoginFlag(out bState3, out iResult, out strTemp);
-            if (!bState3)
+            bool bLogin = false;
+            Getting.getIsLoginFlag(out bLogin, out iResult, out strTemp);
+            if (!bLogin)
             {
                 Cursor = Cursors.Default;
                 strTemp = rm.GetString("strUnLogin");
@@ -418,9 +418,7 @@ namespace GPRS_Utility
         private void chkAlarm_CheckedChanged(object sender, EventArgs e)
         {
             int i;
-            CheckBox chkBox = new CheckBox();
-
-            chkBox = (CheckBox)sender;//找出是哪個控制項觸發
+            CheckBox chkBox = (CheckBox)sender;//找出是哪個控制項觸發
 
             for (i = 6; i <= 11; i++)
             {
@@ -449,9 +447,7 @@ namespace GPRS_Utility
         private void mskAlarmValue_Leave(object sender, EventArgs e)
         {
             int i;
-            MaskedTextBox mskBox = new MaskedTextBox();
-
-            mskBox = (MaskedTextBox)sender;//找出是哪個控制項觸發
+            MaskedTextBox mskBox = (MaskedTextBox)sender;//找出是哪個控制項觸發
 
             for (i = 6; i <= 11; i++)
             {
@@ -485,12 +481,12 @@ namespace GPRS_Utility
             Setting.IsSaveFile = false;
             MFrm.tspMainProgress.Value = 10;
 
-            #region "Login赫?"
+            #region "Login"
             Setting.set99Debug(0, out strTemp);
             MFrm.tspMainProgress.Value = 20;
-            bool bState3 = false;
-            Getting.getIsLoginFlag(out bState3, out iResult, out strTemp);
-            if (!bState3)
+            bool bLogin = false;
+            Getting.getIsLoginFlag(out bLogin, out iResult, out strTemp);
+            if (!bLogin)
             {
                 Cursor = Cursors.Default;
                 strTemp = rm.GetString("strUnLogin");
