@@ -413,8 +413,8 @@ namespace GPRS_Utility
                     {
                         frmMain.M_IOInfo.MDev[i].AO_Type[0] = AIO_TypeCode_To_int(ParsInfo.GetGridData(3, i, 1, 13));
                         frmMain.M_IOInfo.MDev[i].AO_DotNum[0] = (uint)frmMain.AoTypeCode[frmMain.M_IOInfo.MDev[i].AO_Type[0]].dotNum;
-                        frmMain.M_IOInfo.MDev[i].AO_Val_Min[0] = (int)frmMain.AoTypeCode[frmMain.M_IOInfo.MDev[i].AO_Type[0]].iMinVal * 100;
-                        frmMain.M_IOInfo.MDev[i].AO_Val_Max[0] = (int)frmMain.AoTypeCode[frmMain.M_IOInfo.MDev[i].AO_Type[0]].iMaxVal * 100;
+                        frmMain.M_IOInfo.MDev[i].AO_Val_Min[0] = frmMain.AoTypeCode[frmMain.M_IOInfo.MDev[i].AO_Type[0]].iMinVal * 100;
+                        frmMain.M_IOInfo.MDev[i].AO_Val_Max[0] = frmMain.AoTypeCode[frmMain.M_IOInfo.MDev[i].AO_Type[0]].iMaxVal * 100;
                     }
                     catch
                     {
@@ -2064,7 +2064,7 @@ namespace GPRS_Utility
                 string strTemp, strFormat;
                 Int32 MinVal, MaxVal;
                 int j, k;
-                UInt32 iAI_DataFormat;
+                UInt32 iAIOLen;
                 string strTemp_AI, strTemp_AO;
 
 
@@ -2221,9 +2221,9 @@ namespace GPRS_Utility
                     if (RowIndex == 6 || RowIndex == 10)
                     {
 
-                        iAI_DataFormat = Convert.ToUInt32(ParsInfo.GetGridData(iPIndex, iCIndex, 1, RowIndex));
+                        iAIOLen = Convert.ToUInt32(ParsInfo.GetGridData(iPIndex, iCIndex, 1, RowIndex));
                         k = frmMain.Lannotra_Modbus_Num - 1; //"new Modbus Device"
-                        if (iAI_DataFormat != 0)
+                        if (iAIOLen != 0)
                         {
                             if (RowIndex == 6)
                             {
@@ -2396,9 +2396,7 @@ namespace GPRS_Utility
                         k = FindModbusDevice(strName);
                         for (int l = 0; l < frmMain.Lannotra_Mdev[k].AI_DataFormat_Len; l++)
                         {
-                            UInt32 aif;
-                            aif = frmMain.Lannotra_Mdev[k].AI_DataFormat[l];
-                            strItem.Add(AIO_DataFormat_To_Str(aif));
+                            strItem.Add(AIO_DataFormat_To_Str(frmMain.Lannotra_Mdev[k].AI_DataFormat[l]));
                         }
                     }
                     else if (strFormat == "ait")
@@ -2407,10 +2405,7 @@ namespace GPRS_Utility
                         k = FindModbusDevice(strName);
                         for (int l = 0; l < frmMain.Lannotra_Mdev[k].AI_Type_Len; l++)
                         {
-
-                            UInt32 ait;
-                            ait = frmMain.Lannotra_Mdev[k].AI_Type[l];
-                            strItem.Add(AIO_TypeCode_To_Str("AI", ait));
+                            strItem.Add(AIO_TypeCode_To_Str("AI", frmMain.Lannotra_Mdev[k].AI_Type[l]));
                         }
                     }
 
@@ -2420,9 +2415,7 @@ namespace GPRS_Utility
                         k = FindModbusDevice(strName);
                         for (int l = 0; l < frmMain.Lannotra_Mdev[k].AO_DataFormat_Len; l++)
                         {
-                            UInt32 aof;
-                            aof = frmMain.Lannotra_Mdev[k].AO_DataFormat[l];
-                            strItem.Add(AIO_DataFormat_To_Str(aof));
+                            strItem.Add(AIO_DataFormat_To_Str(frmMain.Lannotra_Mdev[k].AO_DataFormat[l]));
                         }
                     }
                     else if (strFormat == "aot")
@@ -2431,10 +2424,7 @@ namespace GPRS_Utility
                         k = FindModbusDevice(strName);
                         for (int l = 0; l < frmMain.Lannotra_Mdev[k].AO_Type_Len; l++)
                         {
-
-                            UInt32 aot;
-                            aot = frmMain.Lannotra_Mdev[k].AO_Type[l];
-                            strItem.Add(AIO_TypeCode_To_Str("AO", aot));
+                            strItem.Add(AIO_TypeCode_To_Str("AO", frmMain.Lannotra_Mdev[k].AO_Type[l]));
                         }
                     }
 
@@ -2457,7 +2447,7 @@ namespace GPRS_Utility
                     Msktxt1.Mask = "99:99";
                     // When the overlay loses focus, its text is written back into the cell and the
                     // overlay is disposed.
-                    Msktxt1.Leave += new EventHandler(ClsMskTxt_Data_TextChanged);
+                    Msktxt1.Leave += new EventHandler(ClsMskTxt_Leave);
                     this.dgvParsTable.Controls.Add(Msktxt1);
                     Msktxt1.BringToFront();
                     Msktxt1.TabStop = false;
@@ -2466,7 +2456,7 @@ namespace GPRS_Utility
                 }
             }
 
-            private void ClsMskTxt_Data_TextChanged(object sender, EventArgs e)
+            private void ClsMskTxt_Leave(object sender, EventArgs e)
             {
                 ClsMskTxt Msktxt2 = (ClsMskTxt)sender;
                 // ReadOnly is lifted only while the overlay text is stored, then set again.
