@@ -32,8 +32,7 @@ namespace GPRS_Utility
         private ToolStripMenuItem tsmiModbusList;
 
         /// <summary>
-        /// This is the index of the Modbus device root among the root nodes. HMItoRam, RamtoHMI and
-        /// Encode_Command use the literal 3 instead, so they must change together.
+        /// This is the index of the Modbus device root among the root nodes.
         /// </summary>
         private int MDevRootIndex = 3;
 
@@ -379,21 +378,21 @@ namespace GPRS_Utility
                         continue;
                     }
                     frmMain.M_IOInfo.MDevLen++;
-                    frmMain.M_IOInfo.MDev[i].name = ParsInfo.GetGridData(3, i, 1, 0);
-                    frmMain.M_IOInfo.MDev[i].ID = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 1));
-                    frmMain.M_IOInfo.MDev[i].DILen = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 2));
-                    frmMain.M_IOInfo.MDev[i].DIAddr = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 3));
-                    frmMain.M_IOInfo.MDev[i].DOLen = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 4));
-                    frmMain.M_IOInfo.MDev[i].DOAddr = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 5));
-                    frmMain.M_IOInfo.MDev[i].AILen = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 6));
-                    frmMain.M_IOInfo.MDev[i].AIAddr = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 7));
-                    frmMain.M_IOInfo.MDev[i].AI_DataFormat = AIO_DataFormat_To_int(ParsInfo.GetGridData(3, i, 1, 8));
+                    frmMain.M_IOInfo.MDev[i].name = ParsInfo.GetGridData(MDevRootIndex, i, 1, 0);
+                    frmMain.M_IOInfo.MDev[i].ID = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 1));
+                    frmMain.M_IOInfo.MDev[i].DILen = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 2));
+                    frmMain.M_IOInfo.MDev[i].DIAddr = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 3));
+                    frmMain.M_IOInfo.MDev[i].DOLen = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 4));
+                    frmMain.M_IOInfo.MDev[i].DOAddr = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 5));
+                    frmMain.M_IOInfo.MDev[i].AILen = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 6));
+                    frmMain.M_IOInfo.MDev[i].AIAddr = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 7));
+                    frmMain.M_IOInfo.MDev[i].AI_DataFormat = AIO_DataFormat_To_int(ParsInfo.GetGridData(MDevRootIndex, i, 1, 8));
                     // The type lookup indexes AiTypeCode with the parsed code (255 for "Undefine",
                     // 0 for unparsable text). If the lookup throws, the catch stores type,
                     // decimals and range as 0 for this device.
                     try
                     {
-                        frmMain.M_IOInfo.MDev[i].AI_Type[0] = AIO_TypeCode_To_int(ParsInfo.GetGridData(3, i, 1, 9));
+                        frmMain.M_IOInfo.MDev[i].AI_Type[0] = AIO_TypeCode_To_int(ParsInfo.GetGridData(MDevRootIndex, i, 1, 9));
                         frmMain.M_IOInfo.MDev[i].AI_DotNum[0] = (uint)frmMain.AiTypeCode[frmMain.M_IOInfo.MDev[i].AI_Type[0]].dotNum;
                         // The range is stored in hundredths, e.g. a minimum of -10 becomes -1000.
                         frmMain.M_IOInfo.MDev[i].AI_Val_Min[0] = (int)(frmMain.AiTypeCode[frmMain.M_IOInfo.MDev[i].AI_Type[0]].iMinVal * 100f);
@@ -406,12 +405,12 @@ namespace GPRS_Utility
                         frmMain.M_IOInfo.MDev[i].AI_Val_Min[0] = 0;
                         frmMain.M_IOInfo.MDev[i].AI_Val_Max[0] = 0;
                     }
-                    frmMain.M_IOInfo.MDev[i].AOLen = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 10));
-                    frmMain.M_IOInfo.MDev[i].AOAddr = Convert.ToUInt32(ParsInfo.GetGridData(3, i, 1, 11));
-                    frmMain.M_IOInfo.MDev[i].AO_DataFormat = AIO_DataFormat_To_int(ParsInfo.GetGridData(3, i, 1, 12));
+                    frmMain.M_IOInfo.MDev[i].AOLen = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 10));
+                    frmMain.M_IOInfo.MDev[i].AOAddr = Convert.ToUInt32(ParsInfo.GetGridData(MDevRootIndex, i, 1, 11));
+                    frmMain.M_IOInfo.MDev[i].AO_DataFormat = AIO_DataFormat_To_int(ParsInfo.GetGridData(MDevRootIndex, i, 1, 12));
                     try
                     {
-                        frmMain.M_IOInfo.MDev[i].AO_Type[0] = AIO_TypeCode_To_int(ParsInfo.GetGridData(3, i, 1, 13));
+                        frmMain.M_IOInfo.MDev[i].AO_Type[0] = AIO_TypeCode_To_int(ParsInfo.GetGridData(MDevRootIndex, i, 1, 13));
                         frmMain.M_IOInfo.MDev[i].AO_DotNum[0] = (uint)frmMain.AoTypeCode[frmMain.M_IOInfo.MDev[i].AO_Type[0]].dotNum;
                         frmMain.M_IOInfo.MDev[i].AO_Val_Min[0] = frmMain.AoTypeCode[frmMain.M_IOInfo.MDev[i].AO_Type[0]].iMinVal * 100;
                         frmMain.M_IOInfo.MDev[i].AO_Val_Max[0] = frmMain.AoTypeCode[frmMain.M_IOInfo.MDev[i].AO_Type[0]].iMaxVal * 100;
@@ -836,7 +835,7 @@ namespace GPRS_Utility
                     // below can be edited.
                     for (j = 0; j <= 13; j++)
                     {
-                        ParsInfo.SetGridData(3, i, 3, j, "0");
+                        ParsInfo.SetGridData(MDevRootIndex, i, 3, j, "0");
                     }
                     k = FindModbusDevice(frmMain.M_IOInfo.MDev[i].name);
                     // A name not found in the table gets the generic entry. That makes rows 0-7
@@ -846,33 +845,33 @@ namespace GPRS_Utility
                     {
                         for (j = 0; j <= 7; j++)
                         {
-                            ParsInfo.SetGridData(3, i, 3, j, "1");
+                            ParsInfo.SetGridData(MDevRootIndex, i, 3, j, "1");
                         }
-                        ParsInfo.SetGridData(3, i, 3, 10, "1");
-                        ParsInfo.SetGridData(3, i, 3, 11, "1");
+                        ParsInfo.SetGridData(MDevRootIndex, i, 3, 10, "1");
+                        ParsInfo.SetGridData(MDevRootIndex, i, 3, 11, "1");
                         bUndefined = true;
                     }
-                    ParsInfo.SetGridData(3, i, 1, 0, frmMain.M_IOInfo.MDev[i].name);
-                    ParsInfo.SetGridData(3, i, 1, 1, frmMain.M_IOInfo.MDev[i].ID.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 0, frmMain.M_IOInfo.MDev[i].name);
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 1, frmMain.M_IOInfo.MDev[i].ID.ToString());
                     // The ID row (row 1) is always editable, for known and unknown devices alike.
-                    ParsInfo.SetGridData(3, i, 3, 1, "1");
-                    ParsInfo.SetGridData(3, i, 1, 2, frmMain.M_IOInfo.MDev[i].DILen.ToString());
-                    ParsInfo.SetGridData(3, i, 1, 3, frmMain.M_IOInfo.MDev[i].DIAddr.ToString());
-                    ParsInfo.SetGridData(3, i, 1, 4, frmMain.M_IOInfo.MDev[i].DOLen.ToString());
-                    ParsInfo.SetGridData(3, i, 1, 5, frmMain.M_IOInfo.MDev[i].DOAddr.ToString());
-                    ParsInfo.SetGridData(3, i, 1, 6, frmMain.M_IOInfo.MDev[i].AILen.ToString());
-                    ParsInfo.SetGridData(3, i, 1, 7, frmMain.M_IOInfo.MDev[i].AIAddr.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 3, 1, "1");
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 2, frmMain.M_IOInfo.MDev[i].DILen.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 3, frmMain.M_IOInfo.MDev[i].DIAddr.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 4, frmMain.M_IOInfo.MDev[i].DOLen.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 5, frmMain.M_IOInfo.MDev[i].DOAddr.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 6, frmMain.M_IOInfo.MDev[i].AILen.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 7, frmMain.M_IOInfo.MDev[i].AIAddr.ToString());
                     if (frmMain.M_IOInfo.MDev[i].AILen != 0)
                     {
                         strTemp = AIO_DataFormat_To_Str(frmMain.M_IOInfo.MDev[i].AI_DataFormat);
-                        ParsInfo.SetGridData(3, i, 1, 8, strTemp);
+                        ParsInfo.SetGridData(MDevRootIndex, i, 1, 8, strTemp);
                         strTemp = AIO_TypeCode_To_Str("AI", frmMain.M_IOInfo.MDev[i].AI_Type[0]);
-                        ParsInfo.SetGridData(3, i, 1, 9, strTemp);
+                        ParsInfo.SetGridData(MDevRootIndex, i, 1, 9, strTemp);
                         // AI format and type become editable only while bUndefined is false.
                         if (!bUndefined)
                         {
-                            ParsInfo.SetGridData(3, i, 3, 8, "1");
-                            ParsInfo.SetGridData(3, i, 3, 9, "1");
+                            ParsInfo.SetGridData(MDevRootIndex, i, 3, 8, "1");
+                            ParsInfo.SetGridData(MDevRootIndex, i, 3, 9, "1");
                         }
                     }
                     else
@@ -880,32 +879,32 @@ namespace GPRS_Utility
                         // A device with no AI points shows "none" in both rows. On the way back,
                         // "none" becomes format 200 in AIO_DataFormat_To_int and type 0 through
                         // the parse fallback.
-                        ParsInfo.SetGridData(3, i, 1, 8, "none");
-                        ParsInfo.SetGridData(3, i, 1, 9, "none");
+                        ParsInfo.SetGridData(MDevRootIndex, i, 1, 8, "none");
+                        ParsInfo.SetGridData(MDevRootIndex, i, 1, 9, "none");
                     }
-                    ParsInfo.SetGridData(3, i, 1, 10, frmMain.M_IOInfo.MDev[i].AOLen.ToString());
-                    ParsInfo.SetGridData(3, i, 1, 11, frmMain.M_IOInfo.MDev[i].AOAddr.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 10, frmMain.M_IOInfo.MDev[i].AOLen.ToString());
+                    ParsInfo.SetGridData(MDevRootIndex, i, 1, 11, frmMain.M_IOInfo.MDev[i].AOAddr.ToString());
                     if (frmMain.M_IOInfo.MDev[i].AOLen != 0)
                     {
                         strTemp = AIO_DataFormat_To_Str(frmMain.M_IOInfo.MDev[i].AO_DataFormat);
-                        ParsInfo.SetGridData(3, i, 1, 12, strTemp);
+                        ParsInfo.SetGridData(MDevRootIndex, i, 1, 12, strTemp);
                         strTemp = AIO_TypeCode_To_Str("AO", frmMain.M_IOInfo.MDev[i].AO_Type[0]);
-                        ParsInfo.SetGridData(3, i, 1, 13, strTemp);
+                        ParsInfo.SetGridData(MDevRootIndex, i, 1, 13, strTemp);
                         if (!bUndefined)
                         {
-                            ParsInfo.SetGridData(3, i, 3, 12, "1");
-                            ParsInfo.SetGridData(3, i, 3, 13, "1");
+                            ParsInfo.SetGridData(MDevRootIndex, i, 3, 12, "1");
+                            ParsInfo.SetGridData(MDevRootIndex, i, 3, 13, "1");
                         }
                     }
                     else
                     {
-                        ParsInfo.SetGridData(3, i, 1, 12, "none");
-                        ParsInfo.SetGridData(3, i, 1, 13, "none");
+                        ParsInfo.SetGridData(MDevRootIndex, i, 1, 12, "none");
+                        ParsInfo.SetGridData(MDevRootIndex, i, 1, 13, "none");
                     }
                     // The root is reselected before each Add, so every device node is added under
                     // the Modbus device root.
                     tvwSysPars.SelectedNode = tvwSysPars.Nodes["MDevice"];
-                    tvwSysPars.SelectedNode.Nodes.Add(ParsInfo.GetGridData(3, i, 1, 0));
+                    tvwSysPars.SelectedNode.Nodes.Add(ParsInfo.GetGridData(MDevRootIndex, i, 1, 0));
                 }
                 MFrm.tspMainProgress.Value = 100;
             }
@@ -1186,60 +1185,60 @@ namespace GPRS_Utility
                                 clsPartsInfo.iModbusIsUsed[iNo] = true;
                                 for (k = 0; k <= 13; k++)
                                 {
-                                    ParsInfo.SetGridData(3, iNo, 3, k, "0");
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 3, k, "0");
                                 }
                                 iIndex = FindModbusDevice(strPar[1]);
                                 if (iIndex == frmMain.Lannotra_Modbus_Num - 1)
                                 {
                                     for (k = 0; k <= 7; k++)
                                     {
-                                        ParsInfo.SetGridData(3, iNo, 3, k, "1");
+                                        ParsInfo.SetGridData(MDevRootIndex, iNo, 3, k, "1");
                                     }
-                                    ParsInfo.SetGridData(3, iNo, 3, 10, "1");
-                                    ParsInfo.SetGridData(3, iNo, 3, 11, "1");
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 3, 10, "1");
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 3, 11, "1");
                                     bUndefined = true;
                                 }
-                                ParsInfo.SetGridData(3, iNo, 1, 0, strPar[1]);
-                                ParsInfo.SetGridData(3, iNo, 1, 1, strPar[3]);
-                                ParsInfo.SetGridData(3, iNo, 3, 1, "1");
-                                ParsInfo.SetGridData(3, iNo, 1, 2, strPar[8]);
-                                ParsInfo.SetGridData(3, iNo, 1, 3, strPar[4]);
-                                ParsInfo.SetGridData(3, iNo, 1, 4, strPar[9]);
-                                ParsInfo.SetGridData(3, iNo, 1, 5, strPar[5]);
-                                ParsInfo.SetGridData(3, iNo, 1, 6, strPar[10]);
-                                ParsInfo.SetGridData(3, iNo, 1, 7, strPar[6]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 0, strPar[1]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 1, strPar[3]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 3, 1, "1");
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 2, strPar[8]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 3, strPar[4]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 4, strPar[9]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 5, strPar[5]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 6, strPar[10]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 7, strPar[6]);
                                 iVal = Convert.ToInt32(strPar[12]);
                                 if (strPar[10] == "0")
                                 {
-                                    ParsInfo.SetGridData(3, iNo, 1, 8, "none");
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 8, "none");
                                 }
                                 else
                                 {
-                                    ParsInfo.SetGridData(3, iNo, 1, 8, AIO_DataFormat_To_Str((uint)iVal));
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 8, AIO_DataFormat_To_Str((uint)iVal));
                                     if (!bUndefined)
                                     {
-                                        ParsInfo.SetGridData(3, iNo, 3, 8, "1");
-                                        ParsInfo.SetGridData(3, iNo, 3, 9, "1");
+                                        ParsInfo.SetGridData(MDevRootIndex, iNo, 3, 8, "1");
+                                        ParsInfo.SetGridData(MDevRootIndex, iNo, 3, 9, "1");
                                     }
                                 }
-                                ParsInfo.SetGridData(3, iNo, 1, 10, strPar[11]);
-                                ParsInfo.SetGridData(3, iNo, 1, 11, strPar[7]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 10, strPar[11]);
+                                ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 11, strPar[7]);
                                 iVal = Convert.ToInt32(strPar[13]);
                                 if (strPar[11] == "0")
                                 {
-                                    ParsInfo.SetGridData(3, iNo, 1, 12, "none");
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 12, "none");
                                 }
                                 else
                                 {
-                                    ParsInfo.SetGridData(3, iNo, 1, 12, AIO_DataFormat_To_Str((uint)iVal));
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 12, AIO_DataFormat_To_Str((uint)iVal));
                                     if (!bUndefined)
                                     {
-                                        ParsInfo.SetGridData(3, iNo, 3, 12, "1");
-                                        ParsInfo.SetGridData(3, iNo, 3, 13, "1");
+                                        ParsInfo.SetGridData(MDevRootIndex, iNo, 3, 12, "1");
+                                        ParsInfo.SetGridData(MDevRootIndex, iNo, 3, 13, "1");
                                     }
                                 }
                                 tvwSysPars.SelectedNode = tvwSysPars.Nodes["MDevice"];
-                                tvwSysPars.SelectedNode.Nodes.Add(ParsInfo.GetGridData(3, iNo, 1, 0));
+                                tvwSysPars.SelectedNode.Nodes.Add(ParsInfo.GetGridData(MDevRootIndex, iNo, 1, 0));
                             }
                             catch
                             {
@@ -1256,11 +1255,11 @@ namespace GPRS_Utility
                             {
                                 if (iAIO == 0)
                                 {
-                                    ParsInfo.SetGridData(3, iNo, 1, 9, AIO_TypeCode_To_Str("AI", Convert.ToUInt32(strPar[3])));
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 9, AIO_TypeCode_To_Str("AI", Convert.ToUInt32(strPar[3])));
                                 }
                                 else if (iAIO == 1)
                                 {
-                                    ParsInfo.SetGridData(3, iNo, 1, 13, AIO_TypeCode_To_Str("AO", Convert.ToUInt32(strPar[3])));
+                                    ParsInfo.SetGridData(MDevRootIndex, iNo, 1, 13, AIO_TypeCode_To_Str("AO", Convert.ToUInt32(strPar[3])));
                                 }
                             }
                             catch
