@@ -1,4 +1,3 @@
-using GPRS_Utility;
 using System;
 
 namespace GPRS_Utility
@@ -270,30 +269,30 @@ namespace GPRS_Utility
             // Each row holds 8 columns, so the row count is the flat Length divided by
             // Column_Number; Pi0_0 has 40 cells / 8 = 5 rows. Adding a column to any table without
             // changing Column_Number breaks every count here.
-            iChildNum[0, 0] = (int)(strChildList_Pi0_0.Length / Column_Number); // total number of rows for table 0
-            iChildNum[0, 1] = (int)(strChildList_Pi0_1.Length / Column_Number);
-            iChildNum[0, 2] = (int)(strChildList_Pi0_2.Length / Column_Number);
-            iChildNum[0, 3] = (int)(strChildList_Pi0_3.Length / Column_Number);
-            iChildNum[0, 4] = (int)(strChildList_Pi0_4.Length / Column_Number);
-            iChildNum[0, 5] = (int)(strChildList_Pi0_5.Length / Column_Number);
-            iChildNum[0, 6] = (int)(strChildList_Pi0_6.Length / Column_Number);
-            for (int i = 0; i < (int)(6); i++)
+            iChildNum[0, 0] = strChildList_Pi0_0.Length / Column_Number; // total number of rows for table 0
+            iChildNum[0, 1] = strChildList_Pi0_1.Length / Column_Number;
+            iChildNum[0, 2] = strChildList_Pi0_2.Length / Column_Number;
+            iChildNum[0, 3] = strChildList_Pi0_3.Length / Column_Number;
+            iChildNum[0, 4] = strChildList_Pi0_4.Length / Column_Number;
+            iChildNum[0, 5] = strChildList_Pi0_5.Length / Column_Number;
+            iChildNum[0, 6] = strChildList_Pi0_6.Length / Column_Number;
+            for (int i = 0; i < 6; i++)
             {
                 // Length covers all six channel blocks, so it is divided by the block count first:
                 // 6*6*8 = 288, then 288 / 6 / 8 = 6 rows per block. The loop bound and the divisor
                 // must both match the first dimension of strChildList_Pi1.
-                iChildNum[1, i] = (int)(strChildList_Pi1.Length / 6 / Column_Number);
+                iChildNum[1, i] = strChildList_Pi1.Length / 6 / Column_Number;
             }
-            for (int i = 0; i < (int)(1); i++)
+            for (int i = 0; i < 1; i++)
             {
                 // 1*14*8 = 112 cells, 112 / 1 / 8 = 14 rows in the single block.
-                iChildNum[2, i] = (int)(strChildList_Pi2.Length / 1 / Column_Number);
+                iChildNum[2, i] = strChildList_Pi2.Length / 1 / Column_Number;
             }
-            for (int i = 0; i < (int)(3); i++)
+            for (int i = 0; i < 3; i++)
             {
                 // 3*14*8 = 336 cells, 336 / 3 / 8 = 14 rows per device block. MoveModbusData
                 // relies on these counts.
-                iChildNum[3, i] = (int)(strChildList_Pi3.Length / 3 / Column_Number);
+                iChildNum[3, i] = strChildList_Pi3.Length / 3 / Column_Number;
             }
         }
 
