@@ -14,8 +14,6 @@ namespace GPRS_Utility
 
         public static bool[] iModbusIsUsed = new bool[3];
 
-        private static string strLanguage;
-
         /// <summary>
         /// Cells per row in every table. This is an instance field, so the constructor and methods
         /// use it, but the static arrays do not depend on it.

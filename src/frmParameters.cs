@@ -41,10 +41,9 @@ namespace GPRS_Utility
         // The Language's resource.
         private ResourceManager rm;
         //local variable
-        private int iMaxEvtLen, iLevel,iPIndex, iCIndex;
+        private int iLevel,iPIndex, iCIndex;
 
         private TreeNode SelectNode = null;
-        private Color NodeColor;
         #endregion
 
 
