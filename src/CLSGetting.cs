@@ -63,7 +63,7 @@ namespace GPRS_Utility
                     // or "False", so the value goes through an int first: "0" gives false and any
                     // other integer gives true.
                     bFlag = Convert.ToBoolean(Convert.ToInt32(strs[3]));
-                    PINStatus = Convert.ToInt32(Convert.ToInt32(strs[4]));
+                    PINStatus = Convert.ToInt32(strs[4]);
                     return true;
                 }
                 bFlag = false;
@@ -196,7 +196,7 @@ namespace GPRS_Utility
             {
                 strPwd = null;
                 strReport = ex.Message;
-                return false;;
+                return false;
             }
         }
 
@@ -329,7 +329,7 @@ namespace GPRS_Utility
                         if (strs[4].Substring(i, 1) == "1")
                         {
                             // Shift binds tighter than '|', so this ORs in the single bit 1 << i.
-                            RptAuthority = (uint)(RptAuthority | 0x1 << (int)(i));
+                            RptAuthority = (uint)(RptAuthority | 0x1 << i);
                         }
                     }
                     return true;
