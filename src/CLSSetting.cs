@@ -379,7 +379,7 @@ namespace GPRS_Utility
         {
             string strTx = "@DINU" + iCh + strSplit;
             int i;
-            byte[] btReceived;
+            byte[] btTx;
 
             if (iLang == 1)
             {
@@ -388,18 +388,18 @@ namespace GPRS_Utility
 
                 // Room for the prefix, four hex digits per character, and one byte for the closing
                 // carriage return.
-                btReceived = new byte[strTx.Length + strDescription.Length * 2 * 2 + 1];
-                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btReceived, 0);
+                btTx = new byte[strTx.Length + strDescription.Length * 2 * 2 + 1];
+                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btTx, 0);
                 for (i = 0; i < Buffer.Length; i++)
                 {
                     // Upper nibble to an uppercase hex digit: 0 to 9 add 48 for '0' to '9', 10 to
                     // 15 add 55 for 'A' to 'F'. Example: 0x4A gives '4' then 'A'.
-                    btReceived[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55); ;
-                    btReceived[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
+                    btTx[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55);
+                    btTx[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
                 }
                 // The carriage return goes into the buffer itself because SetCmdByte does not add
                 // one.
-                btReceived[strTx.Length + strDescription.Length * 2 * 2] = cEnd;
+                btTx[strTx.Length + strDescription.Length * 2 * 2] = cEnd;
             }
             else
             {
@@ -408,14 +408,14 @@ namespace GPRS_Utility
                 // encoder, so only ASCII names keep their text here.
                 Encoding.ASCII.GetBytes(strDescription, 0, strDescription.Length, Buffer, 0);
 
-                btReceived = new byte[strTx.Length + strDescription.Length * 2 + 1];
-                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btReceived, 0);
+                btTx = new byte[strTx.Length + strDescription.Length * 2 + 1];
+                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btTx, 0);
                 for (i = 0; i < Buffer.Length; i++)
                 {
-                    btReceived[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55); ;
-                    btReceived[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);                    
+                    btTx[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55);
+                    btTx[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);                    
                 }
-                btReceived[strTx.Length + strDescription.Length * 2] = cEnd;                    
+                btTx[strTx.Length + strDescription.Length * 2] = cEnd;                    
             }
             
             if (IsSaveFile)
@@ -428,7 +428,7 @@ namespace GPRS_Utility
             }
             else
             {
-                if (!SetCmdByte(btReceived, out strReport)) return false;
+                if (!SetCmdByte(btTx, out strReport)) return false;
             }
             return true;
         }
@@ -456,35 +456,35 @@ namespace GPRS_Utility
         {
             string strTx = "@DONU" + iCh + strSplit;
             int i;
-            byte[] btReceived;
+            byte[] btTx;
 
             if (iLang == 1)
             {
                 byte[] Buffer = new byte[strDescription.Length * 2];
                 Encoding.Unicode.GetBytes(strDescription, 0, strDescription.Length, Buffer, 0);
 
-                btReceived = new byte[strTx.Length + strDescription.Length * 2 * 2 + 1];
-                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btReceived, 0);
+                btTx = new byte[strTx.Length + strDescription.Length * 2 * 2 + 1];
+                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btTx, 0);
                 for (i = 0; i < Buffer.Length; i++)
                 {
-                    btReceived[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55); ;
-                    btReceived[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
+                    btTx[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55);
+                    btTx[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
                 }
-                btReceived[strTx.Length + strDescription.Length * 2 * 2] = cEnd;
+                btTx[strTx.Length + strDescription.Length * 2 * 2] = cEnd;
             }
             else
             {
                 byte[] Buffer = new byte[strDescription.Length];
                 Encoding.ASCII.GetBytes(strDescription, 0, strDescription.Length, Buffer, 0);
 
-                btReceived = new byte[strTx.Length + strDescription.Length * 2 + 1];
-                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btReceived, 0);
+                btTx = new byte[strTx.Length + strDescription.Length * 2 + 1];
+                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btTx, 0);
                 for (i = 0; i < Buffer.Length; i++)
                 {
-                    btReceived[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55); ;
-                    btReceived[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
+                    btTx[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55);
+                    btTx[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
                 }
-                btReceived[strTx.Length + strDescription.Length * 2] = cEnd;
+                btTx[strTx.Length + strDescription.Length * 2] = cEnd;
             }
             
             if (IsSaveFile)
@@ -495,7 +495,7 @@ namespace GPRS_Utility
             }
             else
             {
-                if (!SetCmdByte(btReceived, out strReport)) return false;
+                if (!SetCmdByte(btTx, out strReport)) return false;
             }
             return true;
         }
@@ -524,35 +524,35 @@ namespace GPRS_Utility
         {
             string strTx = "@EVTU" + iCh + strSplit;
             int i;
-            byte[] btReceived;
+            byte[] btTx;
 
             if (iLang == 1)
             {
                 byte[] Buffer = new byte[strDescription.Length * 2];
                 Encoding.Unicode.GetBytes(strDescription, 0, strDescription.Length, Buffer, 0);
 
-                btReceived = new byte[strTx.Length + strDescription.Length * 2 * 2 + 1];
-                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btReceived, 0);
+                btTx = new byte[strTx.Length + strDescription.Length * 2 * 2 + 1];
+                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btTx, 0);
                 for (i = 0; i < Buffer.Length; i++)
                 {
-                    btReceived[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55); ;
-                    btReceived[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
+                    btTx[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55);
+                    btTx[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
                 }
-                btReceived[strTx.Length + strDescription.Length * 2 * 2] = cEnd;
+                btTx[strTx.Length + strDescription.Length * 2 * 2] = cEnd;
             }
             else
             {
                 byte[] Buffer = new byte[strDescription.Length];
                 Encoding.ASCII.GetBytes(strDescription, 0, strDescription.Length, Buffer, 0);
 
-                btReceived = new byte[strTx.Length + strDescription.Length * 2 + 1];
-                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btReceived, 0);
+                btTx = new byte[strTx.Length + strDescription.Length * 2 + 1];
+                Encoding.ASCII.GetBytes(strTx, 0, strTx.Length, btTx, 0);
                 for (i = 0; i < Buffer.Length; i++)
                 {
-                    btReceived[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55); ;
-                    btReceived[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
+                    btTx[strTx.Length + i * 2] = (((Buffer[i] & 0xf0) >> 4) < 10) ? (byte)(((Buffer[i] & 0xf0) >> 4) + 48) : (byte)(((Buffer[i] & 0xf0) >> 4) + 55);
+                    btTx[strTx.Length + i * 2 + 1] = ((Buffer[i] & 0xf) < 10) ? (byte)((Buffer[i] & 0xf) + 48) : (byte)((Buffer[i] & 0xf) + 55);
                 }
-                btReceived[strTx.Length + strDescription.Length * 2] = cEnd;
+                btTx[strTx.Length + strDescription.Length * 2] = cEnd;
             }
 
             if (IsSaveFile)
@@ -563,7 +563,7 @@ namespace GPRS_Utility
             }
             else
             {
-                if (!SetCmdByte(btReceived, out strReport)) return false;
+                if (!SetCmdByte(btTx, out strReport)) return false;
             }
             return true;
         }
@@ -633,7 +633,7 @@ namespace GPRS_Utility
         }
         public bool set74MailFrom(string strAddr, out string strReport)
         {
-            if (strAddr == "" || strAddr == null) strAddr = "(-CLR)"; ;
+            if (strAddr == "" || strAddr == null) strAddr = "(-CLR)";
 
             string strTx = "@MFROM" + strSplit + strAddr;
 
