@@ -870,7 +870,7 @@ namespace GPRS_Utility
         {
             int i;
             string[] strs;
-            int len;
+            int iLang;
             byte hbit, lbit;
             byte[] bResult;
             
@@ -878,12 +878,11 @@ namespace GPRS_Utility
             {
                 frmMain.serialPort1.Write("@DINU" + iCh + strEnd);
                 strReport = frmMain.serialPort1.ReadLine();
-                len = 0;
                 strs = strReport.Split(chrSplit);
                 if (strs[2] == "OK")
                 {
-                    len = Convert.ToInt32(strs[3]);
-                    if (len == 1)
+                    iLang = Convert.ToInt32(strs[3]);
+                    if (iLang == 1)
                     {
                         bResult = new byte[strs[4].Length];
                         System.Text.Encoding.ASCII.GetBytes(strs[4], 0, strs[4].Length, bResult, 0);
@@ -958,7 +957,7 @@ namespace GPRS_Utility
         {
             int i;
             string[] strs;
-            int len;
+            int iLang;
             byte hbit, lbit;
             byte[] bResult;
 
@@ -966,12 +965,11 @@ namespace GPRS_Utility
             {
                 frmMain.serialPort1.Write("@DONU" + iCh + strEnd);
                 strReport = frmMain.serialPort1.ReadLine();
-                len = 0;
                 strs = strReport.Split(chrSplit);
                 if (strs[2] == "OK")
                 {
-                    len = Convert.ToInt32(strs[3]);
-                    if (len == 1)
+                    iLang = Convert.ToInt32(strs[3]);
+                    if (iLang == 1)
                     {
                         bResult = new byte[strs[4].Length];
                         System.Text.Encoding.ASCII.GetBytes(strs[4], 0, strs[4].Length, bResult, 0);
@@ -1109,7 +1107,7 @@ namespace GPRS_Utility
         {
             int i;
             string[] strs;
-            int len;
+            int iLang;
             byte hbit, lbit;
             byte[] bResult;
 
@@ -1117,12 +1115,11 @@ namespace GPRS_Utility
             {
                 frmMain.serialPort1.Write("@EVTU" + iCh + strEnd);
                 strReport = frmMain.serialPort1.ReadLine();
-                len = 0;
                 strs = strReport.Split(chrSplit);
                 if (strs[2] == "OK")
                 {
-                    len = Convert.ToInt32(strs[3]);
-                    if (len == 1)
+                    iLang = Convert.ToInt32(strs[3]);
+                    if (iLang == 1)
                     {
                         bResult = new byte[strs[4].Length];
                         System.Text.Encoding.ASCII.GetBytes(strs[4], 0, strs[4].Length, bResult, 0);
